@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+public class UnityAds : MonoBehaviour
+{
+    //Menampilkan Iklan
+    public void showAds()
+    {
+        Advertisement.Show();
+    }
+}
