@@ -47,14 +47,14 @@ void Press<T>(Action<T> press, int button = -1) where T : MonoBehaviour
     var game = script as GameManager;
     if (script == null)
         Console.WriteLine($"No {typeof(T).Name} in the open scene");
-    else if (button >= 0 && !game.partPistol[button].GetComponent<Button>().interactable)
+    else if (button >= 0 && !On(button))
         Console.WriteLine("The button is not interactable");
     else
         press(script);
     if (game != null)
-        Console.WriteLine($"Cock button {State(0)}, fire button {State(1)}; rounds: {game.fire}");
+        Console.WriteLine($"Cock button {(On(0) ? "on" : "off")}, fire button {(On(1) ? "on" : "off")}; rounds: {game.fire}");
 
-    string State(int part) => game.partPistol[part].GetComponent<Button>().interactable ? "on" : "off";
+    bool On(int part) => game.partPistol[part].GetComponent<Button>().interactable;
 }
 
 // Runs 3 seconds of game time and tells which toys a newly opened menu tinted.
