@@ -63,16 +63,15 @@ public class GameManager : MonoBehaviour
             StartCoroutine(tembak());
             print("Masih isi");
         }
-        // This runs after the shot above, so the fifteenth shot drops fire to 0 and also plays the
-        // empty sound and uncocks in the same press.
-        if (_reload == true && fire == 0)
+        // Only one branch runs a press, so the fifteenth shot fires and the next press plays empty.
+        else if (_reload == true && fire == 0)
         {
             Pistol.Play("Kosong");
             terKokang = false;
             print("Kokang Dulu");
             
         }
-        if (_reload == true && terKokang == false)
+        else if (_reload == true && terKokang == false)
         {
             Pistol.Play("Kosong");
             print("Sudah Kosong");

@@ -126,9 +126,9 @@ public class GameTests
         game.openFire();
         Assert.Equal(("Kosong", 0), (game.Pistol.state, game.fire));
         game.kokang();
-        for (int shot = 1; shot < 15; shot++)
+        for (int shot = 1; shot <= 15; shot++)
             game.openFire();
-        Assert.Equal(("Fire", true), (game.Pistol.state, game.terKokang));
+        Assert.Equal(("Fire", 0, true), (game.Pistol.state, game.fire, game.terKokang));
         game.openFire();
         Assert.Equal(("Kosong", 0, false), (game.Pistol.state, game.fire, game.terKokang));
     }
